@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Both Unity callbacks are empty, so this component does nothing.
+/// </summary>
+public class Size : MonoBehaviour 
+{
+	// Use this for initialization
+	void Start () 
+	{
+            
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+          
+	}
+}
