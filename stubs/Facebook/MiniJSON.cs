@@ -1,0 +1,38 @@
+// Stand-in for the Facebook SDK, not the SDK: its JSON reader, handing the parsing on to System.Text.Json.
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json;
+
+namespace Facebook.MiniJSON
+{
+    public static class Json
+    {
+        /// <summary>Objects as Dictionary&lt;string, object&gt;, arrays as List&lt;object&gt;, then strings, numbers, booleans and null.</summary>
+        public static object Deserialize(string json)
+        {
+            try
+            {
+                using var document = JsonDocument.Parse(json);
+                return Convert(document.RootElement);
+            }
+            catch (JsonException)
+            {
+                return null;
+            }
+        }
+
+        static object Convert(JsonElement e)
+        {
+            switch (e.ValueKind)
+            {
+                case JsonValueKind.Object: return e.EnumerateObject().ToDictionary(p => p.Name, p => Convert(p.Value));
+                case JsonValueKind.Array: return e.EnumerateArray().Select(Convert).ToList();
+                case JsonValueKind.String: return e.GetString();
+                case JsonValueKind.Number: return e.TryGetInt64(out long l) ? l : (object)e.GetDouble();
+                case JsonValueKind.True: return true;
+                case JsonValueKind.False: return false;
+                default: return null;
+            }
+        }
+    }
+}
