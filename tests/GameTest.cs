@@ -28,6 +28,18 @@ public abstract class GameTest : IDisposable
 
     protected static void Click(GameObject target, int button = 0) => Click(Pixel(target), button);
 
+    /// <summary>Drags with the left button over each point in turn, a frame each, then lets go.</summary>
+    protected static void Drag(params GameObject[] points)
+    {
+        foreach (var p in points)
+        {
+            Host.Mouse(Pixel(p), 0);
+            Host.Frame();
+        }
+        Host.Mouse(Input.mousePosition);
+        Host.Frame();
+    }
+
     protected static void Press(params KeyCode[] keys)
     {
         Host.Keys(keys);

@@ -41,18 +41,6 @@ public abstract class PlayTest : GameTest
         Host.Frame();
     }
 
-    /// <summary>Drags with the left button over each point in turn, a frame each, then lets go.</summary>
-    protected static void Drag(params GameObject[] points)
-    {
-        foreach (var p in points)
-        {
-            Host.Mouse(Pixel(p), 0);
-            Host.Frame();
-        }
-        Host.Mouse(Input.mousePosition);
-        Host.Frame();
-    }
-
     /// <summary>Changes stage, as a cleared group does, until the stand-still stage comes up.</summary>
     protected static void EnterStandStill()
     {
