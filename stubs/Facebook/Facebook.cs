@@ -51,7 +51,7 @@ namespace Facebook
 
         public void API(string query, HttpMethod method, FacebookDelegate callback)
         {
-            if (IsLoggedIn && query == "/me?fields=first_name")
+            if (query == "/me?fields=first_name")
                 callback(new FBResult(JsonSerializer.Serialize(new Dictionary<string, string> { ["first_name"] = StandInFirstName, ["id"] = UserId })));
             else
                 callback(new FBResult("", "Unsupported query: " + query));

@@ -125,7 +125,7 @@ namespace UnityEngine
 
         // The upper bound is left out for whole numbers and kept for floats, as in Unity.
         public static int Range(int min, int max) => min >= max ? min : source.Next(min, max);
-        public static float Range(float min, float max) => min + (float)source.NextDouble() * (max - min);
+        public static float Range(float min, float max) => min + source.NextInt64((1 << 24) + 1) / (float)(1 << 24) * (max - min);
 
         public static Vector3 insideUnitSphere
         {
