@@ -242,7 +242,7 @@ public class OtherScenesTests : GameTest
         Assert.Equal(5, shaken.transform.localPosition.y);
         Assert.True(brief == null);
         Assert.Equal(25, head.transform.eulerAngles.z, 0.5);
-        Assert.NotEqual(0, Mathf.Clamp(shuriken.transform.eulerAngles.z, 0, 1));
+        Assert.True(shuriken.transform.eulerAngles.z > 0);
         Assert.True(bullet.rigidbody.velocity.y < -40);
         Assert.True(GameObject.Find("Shell").rigidbody.velocity.y < -5);
         Assert.Equal(-1.2f, camera.transform.position.x, 2);
