@@ -195,7 +195,11 @@ public class OtherScenesTests : GameTest
         Assert.Equal(2, PlayerPrefs.GetInt("Duststorm"));
         Code(KeyCode.RightArrow);
         Assert.Equal(3, PlayerPrefs.GetInt("Duststorm"));
-        Code(arrows);
+        foreach (var key in arrows) Press(key);
+        Click(Vector3.zero, 0);
+        Click(Vector3.zero, 1);
+        Assert.Equal(3, PlayerPrefs.GetInt("Duststorm"));
+        Click(Vector3.zero, 0);
         Assert.Equal(1, PlayerPrefs.GetInt("Duststorm"));
         Assert.True(storms[0].activeSelf && !storms[2].activeSelf);
     }
