@@ -195,7 +195,7 @@ public class BlockTests : PlayTest
             var masher = Spawn("Masher", 0, -9.95f);
             while (masher) Host.Frame();
         }
-        Assert.True(Bar <= 0.4f);
+        Assert.InRange(Bar, 0.4f * 2 / 3, 0.4f);
         Assert.Same(Health.LowHealthBar, Health.SpriteRender.sprite);
         Assert.True(Health.BordersLowHealth.activeSelf);
         Assert.False(Health.Borders.activeSelf);
@@ -245,14 +245,28 @@ public class BlockTests : PlayTest
         Frames(0.1f);
         Combo.comboMultipler = 3;
 
-        var blocks = new[] { Spawn("Clicker", 20), Spawn("Slasher", 20, 3), Spawn("Masher", 40), Spawn("Slasher Lv3", 40, 3), Spawn("Slasher Lv2", 60) };
-        Host.Frame();
-        Assert.All(blocks, b => Assert.True(b == null));
-        Assert.NotNull(GameObject.Find("Halo"));
+        // Each block goes on the frame it enters; the first halo shows where the trigger put it.
+        float? Drop(string name, float x, float y = 0)
+        {
+            var block = Spawn(name, x, y);
+            Host.Frame();
+            Assert.True(block == null, name);
+            var halo = GameObject.Find("Halo");
+            float? at = halo != null ? halo.transform.position.x : null;
+            Frames(0.2f);
+            return at;
+        }
+        Assert.Equal(20, Drop("Clicker", 20));
+        Assert.Equal(19.4f, Drop("Slasher", 20, 3).Value, 2);
+        Assert.Equal(40, Drop("Masher", 40));
+        Assert.Equal(38.2f, Drop("Slasher Lv3", 40, 3).Value, 2);
+        Assert.Null(Drop("Slasher Lv2", 60));
         Assert.Equal(3, Combo.comboMultipler);
         var demoed = Spawn("Clicker", 80);
         Host.Frame();
+        Host.Frame();
         Assert.True(demoed == null);
+        Assert.Equal(80, GameObject.Find("Halo").transform.position.x);
         Assert.Equal(1, Combo.comboMultipler);
         Assert.NotEqual(new Vector3(0, 0, -10).ToString(), Camera.main.transform.localPosition.ToString());
         Assert.Equal(2.1f, Bar);

@@ -132,25 +132,23 @@ public class OtherScenesTests : GameTest
         Clear("T2 Slasher C", 1);
         Assert.True(manager.Tutorial3);
 
-        // Each combo wave is tried again until it is cleared with a high enough multiplier.
+        // Each combo wave is tried again until it is cleared with a multiplier above 2, then above 4.
+        Host.Mouse(Vector3.zero, 0);
+        Host.Frame();
+        combo.combo();
         Clear("T3 Slasher", 1);
         Clear("T3 Clicker", 1);
         Assert.True(three.TextTryAgain.activeSelf);
         Assert.Equal(0, three.ObjectsDestroyed);
-        Host.Mouse(Vector3.zero, 0);
-        Host.Frame();
-        combo.combo();
         combo.combo();
         Clear("T3 Slasher", 1);
         Clear("T3 Clicker", 1);
         Assert.True(three.TextB.activeSelf && !three.TextTryAgain.activeSelf);
-        Host.Mouse(Vector3.zero);
+        combo.combo();
         Clear("T3 Glider", 4);
         Assert.Equal(2, three.ObjectsDestroyed);
         Assert.True(three.TextTryAgain.activeSelf);
-        Host.Mouse(Vector3.zero, 0);
-        Host.Frame();
-        for (int i = 0; i < 4; i++) combo.combo();
+        combo.combo();
         Clear("T3 Glider", 4);
         Assert.True(three.TextC.activeSelf && combo.bHeal);
         Host.Mouse(Vector3.zero);
