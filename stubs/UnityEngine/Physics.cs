@@ -51,7 +51,7 @@ namespace UnityEngine
 
     public static class Physics
     {
-        static IEnumerable<Collider> Colliders() =>
+        static List<Collider> Colliders() =>
             Engine.objects.Where(o => o.Alive).SelectMany(o => o.components.OfType<Collider>()).Where(c => !c.destroyed).ToList();
 
         public static bool Raycast(Ray ray, out RaycastHit hit, float distance)
@@ -90,7 +90,7 @@ namespace UnityEngine
         internal static void Step(float dt)
         {
             foreach (var body in Engine.objects.Where(o => o.Alive).Select(o => o.rigidbody).Where(r => r != null).ToList()) body.Step(dt);
-            var colliders = Colliders().ToList();
+            var colliders = Colliders();
             var now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)
