@@ -22,6 +22,12 @@ public class Audio : MonoBehaviour {
 			SoundM.SlasherLv4.mute = true;
 			SoundM.Masher1.mute = true;
 			SoundM.Masher2.mute = true;
+			SoundM.MasherX.mute = true;
+			SoundM.MasherY.mute = true;
+			SoundM.Spinner1.mute = true;
+			SoundM.Spinner2.mute = true;
+			SoundM.SpinnerX.mute = true;
+			SoundM.SpinnerY.mute = true;
 			SoundM.Hit.mute = true;
 		}
         else {
@@ -32,6 +38,12 @@ public class Audio : MonoBehaviour {
 			SoundM.SlasherLv4.mute = false;
 			SoundM.Masher1.mute = false;
 			SoundM.Masher2.mute = false;
+			SoundM.MasherX.mute = false;
+			SoundM.MasherY.mute = false;
+			SoundM.Spinner1.mute = false;
+			SoundM.Spinner2.mute = false;
+			SoundM.SpinnerX.mute = false;
+			SoundM.SpinnerY.mute = false;
 			SoundM.Hit.mute = false;
 		}
 	

@@ -55,7 +55,7 @@ public class GameOverScreen : MonoBehaviour {
 			QuoteText.text = "Amazing!";
 			QuoteText.pixelOffset = new Vector2(60,150);
 		}
-		if(SM.Score >= 1600 && SM.Score < 2000){
+		if(SM.Score >= 1600 && SM.Score < 2015){
 			Rankings[5].SetActive(true);
 			QuoteText.text = "Wow Just...Wow!";
 			QuoteText.pixelOffset = new Vector2(100,150);

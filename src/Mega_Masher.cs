@@ -41,7 +41,7 @@ public class Mega_Masher : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// Cracks needs at least seven entries; index 2 is never switched on here.
+		// Cracks needs at least seven entries.
 		if (MashNumb == 1)
 		{
 			Cracks[0].SetActive (true);
@@ -50,6 +50,7 @@ public class Mega_Masher : MonoBehaviour
 		else if (MashNumb == 3)
 		{
 			Cracks[1].SetActive (true);
+			Cracks[2].SetActive (true);
 		}
 		
 		else if (MashNumb == 5)

@@ -33,8 +33,7 @@ public class MuteFx : MonoBehaviour {
 	
 		if(bIsMuted){
 
-			// Only these eight sources are switched. MasherX/Y and the Spinner sources keep their
-			// own mute state.
+			// Every effect source of the SoundManager is switched.
 			SoundM.Clicker.mute = true;
 			SoundM.Slasher.mute = true;
 			SoundM.SlasherLv2.mute = true;
@@ -42,6 +41,12 @@ public class MuteFx : MonoBehaviour {
 			SoundM.SlasherLv4.mute = true;
 			SoundM.Masher1.mute = true;
 			SoundM.Masher2.mute = true;
+			SoundM.MasherX.mute = true;
+			SoundM.MasherY.mute = true;
+			SoundM.Spinner1.mute = true;
+			SoundM.Spinner2.mute = true;
+			SoundM.SpinnerX.mute = true;
+			SoundM.SpinnerY.mute = true;
 			SoundM.Hit.mute = true;
 			Cross.SetActive(true);
 
@@ -55,6 +60,12 @@ public class MuteFx : MonoBehaviour {
 			SoundM.SlasherLv4.mute = false;
 			SoundM.Masher1.mute = false;
 			SoundM.Masher2.mute = false;
+			SoundM.MasherX.mute = false;
+			SoundM.MasherY.mute = false;
+			SoundM.Spinner1.mute = false;
+			SoundM.Spinner2.mute = false;
+			SoundM.SpinnerX.mute = false;
+			SoundM.SpinnerY.mute = false;
 			SoundM.Hit.mute = false;
 
 			Cross.SetActive(false);
@@ -83,6 +94,12 @@ public class MuteFx : MonoBehaviour {
 			SoundM.SlasherLv4.mute = false;
 			SoundM.Masher1.mute = false;
 			SoundM.Masher2.mute = false;
+			SoundM.MasherX.mute = false;
+			SoundM.MasherY.mute = false;
+			SoundM.Spinner1.mute = false;
+			SoundM.Spinner2.mute = false;
+			SoundM.SpinnerX.mute = false;
+			SoundM.SpinnerY.mute = false;
 			SoundM.Hit.mute = false;
 
 			PlayerPrefs.SetInt("Fx Muted", 0);
@@ -99,6 +116,12 @@ public class MuteFx : MonoBehaviour {
 			SoundM.SlasherLv4.mute = true;
 			SoundM.Masher1.mute = true;
 			SoundM.Masher2.mute = true;
+			SoundM.MasherX.mute = true;
+			SoundM.MasherY.mute = true;
+			SoundM.Spinner1.mute = true;
+			SoundM.Spinner2.mute = true;
+			SoundM.SpinnerX.mute = true;
+			SoundM.SpinnerY.mute = true;
 			SoundM.Hit.mute = true;
 
 			PlayerPrefs.SetInt("Fx Muted", 1);

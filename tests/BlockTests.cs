@@ -70,7 +70,9 @@ public class BlockTests : PlayTest
         Click(mega);
         Assert.True(mega.GetComponent<Mega_Masher>().Cracks[0].activeSelf);
         Assert.NotEqual(new Vector3(0, 0, -10).ToString(), camera.localPosition.ToString());
-        for (int i = 0; i < 9; i++) Click(mega);
+        for (int i = 0; i < 6; i++) Click(mega);
+        Assert.All(mega.GetComponent<Mega_Masher>().Cracks, c => Assert.True(c.activeSelf));
+        for (int i = 0; i < 3; i++) Click(mega);
         Assert.True(mega == null);
         Assert.False(Level.StandStillStage.activeSelf);
         Frames(1);

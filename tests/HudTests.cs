@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -26,8 +27,10 @@ public class HudTests : PlayTest
         Assert.False(pause.Track1.mute || mute.Cross.activeSelf);
         Assert.Equal(0, PlayerPrefs.GetInt("Song Muted"));
         Click(pause.Soundfx_Icon);
-        Assert.True(Sounds.Clicker.mute && Sounds.Hit.mute);
+        Assert.All(Mutes(Sounds), Assert.True);
         Assert.Equal(1, PlayerPrefs.GetInt("Fx Muted"));
+        Click(pause.Soundfx_Icon);
+        Assert.All(Mutes(Sounds), Assert.False);
 
         Click(pause.ContinueIcon);
         Assert.Equal(1, Time.timeScale);
@@ -43,6 +46,9 @@ public class HudTests : PlayTest
         Assert.Equal(1, Time.timeScale);
         Assert.Equal(1, Application.loadedLevel);
     }
+
+    /// <summary>The mute of every effect source the SoundManager holds.</summary>
+    internal static bool[] Mutes(SoundManager sounds) => typeof(SoundManager).GetFields().Select(f => ((AudioSource)f.GetValue(sounds)).mute).ToArray();
 
     static void FinishGame(int score, string name, string button)
     {
@@ -96,7 +102,7 @@ public class HudTests : PlayTest
         screen.SetActive(true);
         var ranks = screen.GetComponent<GameOverScreen>();
         foreach (var (score, rank, quote) in new[] { (199, 0, "We all have to start from somewhere!"), (200, 1, "You're getting there!"),
-            (400, 2, "The Manual might help..."), (800, 3, "Not Bad..."), (1300, 4, "Amazing!"), (1600, 5, "Wow Just...Wow!"), (2015, 6, "Perfect!") })
+            (400, 2, "The Manual might help..."), (800, 3, "Not Bad..."), (1300, 4, "Amazing!"), (2014, 5, "Wow Just...Wow!"), (2015, 6, "Perfect!") })
         {
             Score.Score = score;
             Host.Frame();
@@ -135,7 +141,7 @@ public class SavedSoundTests : GameTest
         PlayScene.Build();
         Host.Frame();
         var sounds = Get<SoundManager>("Sound Manager");
-        Assert.True(sounds.Clicker.mute && sounds.Slasher.mute && sounds.Masher2.mute && sounds.Hit.mute);
+        Assert.All(HudTests.Mutes(sounds), Assert.True);
         var music = Get<Mute_Button>("Pause Manager");
         Assert.True(music.Track1.mute && music.Track2.mute && music.Cross.activeSelf);
         var effects = Get<MuteFx>("Pause Manager");
