@@ -25,22 +25,22 @@ public class OtherScenesTests : GameTest
     public void J19_The_how_to_play_pages_go_forward_and_back()
     {
         MainCamera();
-        var first = Obj("Page 1");
-        var second = Obj("Page 2");
-        var next = Solid("Next", first, new Vector3(5, -5, 0), "Finish");
-        var back = Solid("Back", second, new Vector3(-5, -5, 0), "Respawn");
-        Add<Howtoplay_Next>(first, n => { n.ThisMenu = first; n.NextMenu = second; });
-        Add<Howtoplay_Prev>(second, p => { p.ThisMenu = second; p.PrevMenu = first; });
-        second.SetActive(false);
+        var pages = Enumerable.Range(1, 3).Select(i => Obj("Page " + i, active: i == 1)).ToArray();
+        var next = pages.Take(2).Select(p => Solid("Next", p, new Vector3(5, -5, 0), "Finish")).ToArray();
+        var back = pages.Skip(1).Select(p => Solid("Back", p, new Vector3(-5, -5, 0), "Respawn")).ToArray();
+        for (int i = 0; i < 2; i++)
+        {
+            Add<Howtoplay_Next>(pages[i], n => { n.ThisMenu = pages[i]; n.NextMenu = pages[i + 1]; });
+            Add<Howtoplay_Prev>(pages[i + 1], p => { p.ThisMenu = pages[i + 1]; p.PrevMenu = pages[i]; });
+        }
         Host.Frame();
-        Click(back);
-        Assert.True(first.activeSelf);
-        Click(next);
-        Assert.False(first.activeSelf);
-        Assert.True(second.activeSelf);
-        Click(back);
-        Assert.True(first.activeSelf);
-        Assert.False(second.activeSelf);
+        Click(back[0]);
+        Assert.True(pages[0].activeSelf);
+        foreach (var (button, shown) in new[] { (next[0], 1), (next[1], 2), (back[1], 1), (back[0], 0), (next[0], 1) })
+        {
+            Click(button);
+            Assert.Equal(new[] { 0, 1, 2 }.Select(i => i == shown), pages.Select(p => p.activeSelf));
+        }
     }
 
     [Fact]
