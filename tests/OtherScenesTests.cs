@@ -46,12 +46,20 @@ public class OtherScenesTests : GameTest
     [Fact]
     public void J21_Signing_in_shows_the_player_and_a_cancelled_login_stays_signed_out()
     {
-        MainCamera();
-        var button = Solid("Sign In Button", null, Vector3.zero, "Respawn");
-        var gui = Enumerable.Range(0, 4).Select(i => Obj("Sign In GUI " + i, active: false)).ToArray();
-        var picture = Add<GUITexture>(Obj("Picture"));
-        var signIn = Add<SignIn>(Obj("Sign In"), s => s.profilePicture = picture);
-        Add<SignIn_GUI>(signIn.gameObject, g => { g.SignInGUI = gui; g.Ppic = picture; });
+        GameObject button = null;
+        GameObject[] gui = null;
+        GUITexture picture = null;
+        SignIn Menu()
+        {
+            MainCamera();
+            button = Solid("Sign In Button", null, Vector3.zero, "Respawn");
+            gui = Enumerable.Range(0, 4).Select(i => Obj("Sign In GUI " + i, active: false)).ToArray();
+            picture = Add<GUITexture>(Obj("Picture"));
+            var menu = Add<SignIn>(Obj("Sign In"), s => s.profilePicture = picture);
+            Add<SignIn_GUI>(menu.gameObject, g => { g.SignInGUI = gui; g.Ppic = picture; });
+            return menu;
+        }
+        var signIn = Menu();
         Host.Frame();
         Assert.False(signIn.enabled);
         Host.Frame();
@@ -71,6 +79,16 @@ public class OtherScenesTests : GameTest
         Assert.Equal("1001", FB.UserId);
         Assert.True(picture.texture != null);
         Assert.True(gui[2].activeSelf && gui[3].activeSelf);
+        Assert.False(gui[0].activeSelf || gui[1].activeSelf);
+
+        // The SDK's object outlives a scene load, so the menu built again finds the player signed in.
+        Application.LoadLevel(3);
+        Host.Frame();
+        signIn = Menu();
+        Frames(0.1f);
+        Assert.True(signIn.enabled && FB.IsLoggedIn);
+        Assert.Equal("1001", FB.UserId);
+        Assert.True(gui[3].activeSelf);
         Assert.False(gui[0].activeSelf || gui[1].activeSelf);
         signIn.CallFBLogout();
         Assert.False(FB.IsLoggedIn);

@@ -16,10 +16,12 @@ public static class FB
     public static string UserId => facebook != null ? facebook.UserId : "";
 
     // The platform's loader is created on the SDK object; when it starts it hands its IFacebook back.
+    // A later Init, after a scene load, finds that platform live on the kept object and reuses it.
     public static void Init(InitDelegate onInitComplete)
     {
         FB.onInitComplete = onInitComplete;
-        FBComponentFactory.GetComponent<IOSFacebookLoader>(IfNotExist.AddNew);
+        if (facebook is UnityEngine.Object live && live) facebook.Init(onInitComplete);
+        else FBComponentFactory.GetComponent<IOSFacebookLoader>(IfNotExist.AddNew);
     }
 
     public static void Login(string scope, FacebookDelegate callback) => facebook.Login(scope, callback);

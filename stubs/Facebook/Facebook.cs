@@ -23,10 +23,14 @@ namespace Facebook
     {
         static GameObject sdkObject;
 
-        // The component of that type on the one kept SDK object.
+        // The component of that type on the one SDK object, kept across scene loads.
         public static T GetComponent<T>(IfNotExist ifNotExist) where T : Component, new()
         {
-            if (sdkObject == null) sdkObject = new GameObject("FacebookSDK");
+            if (sdkObject == null)
+            {
+                sdkObject = new GameObject("FacebookSDK");
+                Object.DontDestroyOnLoad(sdkObject);
+            }
             var component = sdkObject.GetComponent<T>();
             return component == null && ifNotExist == IfNotExist.AddNew ? sdkObject.AddComponent<T>() : component;
         }

@@ -40,13 +40,15 @@ namespace UnityEngine
         public static void Destroy(Object obj) => Destroy(obj, 0f);
 
         public static void Destroy(Object obj, float t) => Engine.ScheduleDestroy(obj, t);
+
+        public static void DontDestroyOnLoad(Object target) => ((GameObject)target).kept = true;
     }
 
     public sealed class GameObject : Object
     {
         public string tag = "Untagged";
         internal bool active = true;
-        internal bool prefab;
+        internal bool prefab, kept;
         internal readonly List<Component> components = new List<Component>();
 
         public GameObject(string name)
