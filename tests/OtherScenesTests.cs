@@ -272,6 +272,9 @@ public class OtherScenesTests : GameTest
         Frames(3.5f);
         Assert.True(charger.rigidbody.useGravity);
         Assert.True(charger.rigidbody.velocity.y < -5);
+        float turned = shuriken.transform.eulerAngles.z;
+        Host.Frame();
+        Assert.Equal(7 * 180 / System.Math.PI / 60, (shuriken.transform.eulerAngles.z - turned + 360) % 360, 2);
     }
 
     [Fact]

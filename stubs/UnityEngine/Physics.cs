@@ -31,6 +31,7 @@ namespace UnityEngine
         public bool useGravity = true;
         public float drag;
         public Vector3 velocity;
+        const float MaxSpin = 7;
         Vector3 force, torque, spin;
 
         public void AddForce(Vector3 f) => force += f;
@@ -43,6 +44,9 @@ namespace UnityEngine
             velocity += ((useGravity ? new Vector3(0, -9.81f, 0) : Vector3.zero) + force) * dt;
             velocity *= Math.Max(0f, 1 - drag * dt);
             spin += torque * dt;
+            // As in Unity 4, the angular speed is capped at 7 radians a second by default.
+            float speed = (float)Math.Sqrt(spin.x * spin.x + spin.y * spin.y + spin.z * spin.z);
+            if (speed > MaxSpin) spin *= MaxSpin / speed;
             transform.position += velocity * dt;
             transform.Rotate(spin * (dt * 180 / (float)Math.PI));
             force = torque = Vector3.zero;
