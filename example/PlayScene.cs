@@ -65,9 +65,10 @@ public static class PlayScene
         var go = Obj("Group_" + number);
         var script = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(go, null);
         int i = 0;
+        // Rows of six hang 3 below the origin, so every group is on screen where SS_SpawnPoint puts it (Group_1 at y 12).
         foreach (var field in type.GetFields().Where(f => Regex.IsMatch(f.Name, @"^B\d+$")))
         {
-            field.SetValue(script, Solid(field.Name, go, new Vector3(i % 6 * 1.2f - 3, -(i / 6) * 1.2f, 0), "Clicker"));
+            field.SetValue(script, Solid(field.Name, go, new Vector3(i % 6 * 1.2f - 3, -(i / 6) * 1.2f - 3, 0), "Clicker"));
             i++;
         }
         return Prefab(go);

@@ -26,7 +26,13 @@ public abstract class GameTest : IDisposable
         Host.Frame();
     }
 
-    protected static void Click(GameObject target, int button = 0) => Click(Pixel(target), button);
+    /// <summary>Clicks a target, which must be on screen for the pointer to reach it.</summary>
+    protected static void Click(GameObject target, int button = 0)
+    {
+        var pixel = Pixel(target);
+        Assert.True(pixel.x >= 0 && pixel.x <= Screen.width && pixel.y >= 0 && pixel.y <= Screen.height, target.name + " is off screen");
+        Click(pixel, button);
+    }
 
     /// <summary>Drags with the left button over each point in turn, a frame each, then lets go.</summary>
     protected static void Drag(params GameObject[] points)

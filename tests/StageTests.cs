@@ -65,6 +65,14 @@ public class StageTests : PlayTest
         var pieces = new[] { "Spinner", "Mega Masher" }.Concat(Enumerable.Range(1, 14).Select(i => "Group_" + i));
         Assert.Equal(1, pieces.Count(p => GameObject.Find(p) != null));
 
+        var first = Spawn("Group_1", -3, 12, -3).GetComponent<Group_1>();
+        Host.Frame();
+        foreach (var brick in Enumerable.Range(1, 14).Select(i => Field<GameObject>(first, "B" + i))) Click(brick);
+        Frames(0.05f);
+        Assert.True(first == null);
+        Assert.False(Level.StandStillStage.activeSelf);
+
+        EnterStandStill();
         Health.MinusHealth(375);
         float bar = Bar;
         var group = Spawn("Group_10", 0, 0, -3).GetComponent<Group_10>();
