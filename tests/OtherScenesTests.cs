@@ -46,20 +46,19 @@ public class OtherScenesTests : GameTest
     [Fact]
     public void J21_Signing_in_shows_the_player_and_a_cancelled_login_stays_signed_out()
     {
-        GameObject button = null;
-        GameObject[] gui = null;
-        GUITexture picture = null;
-        SignIn Menu()
+        static SignIn Menu()
         {
             MainCamera();
-            button = Solid("Sign In Button", null, Vector3.zero, "Respawn");
-            gui = Enumerable.Range(0, 4).Select(i => Obj("Sign In GUI " + i, active: false)).ToArray();
-            picture = Add<GUITexture>(Obj("Picture"));
+            Solid("Sign In Button", null, Vector3.zero, "Respawn");
+            var picture = Add<GUITexture>(Obj("Picture"));
             var menu = Add<SignIn>(Obj("Sign In"), s => s.profilePicture = picture);
-            Add<SignIn_GUI>(menu.gameObject, g => { g.SignInGUI = gui; g.Ppic = picture; });
+            Add<SignIn_GUI>(menu.gameObject, g => { g.SignInGUI = Enumerable.Range(0, 4).Select(i => Obj("Sign In GUI " + i, active: false)).ToArray(); g.Ppic = picture; });
             return menu;
         }
         var signIn = Menu();
+        var button = GameObject.Find("Sign In Button");
+        var gui = signIn.GetComponent<SignIn_GUI>().SignInGUI;
+        var picture = signIn.profilePicture;
         Host.Frame();
         Assert.False(signIn.enabled);
         Host.Frame();
@@ -85,6 +84,7 @@ public class OtherScenesTests : GameTest
         Application.LoadLevel(3);
         Host.Frame();
         signIn = Menu();
+        gui = signIn.GetComponent<SignIn_GUI>().SignInGUI;
         Frames(0.1f);
         Assert.True(signIn.enabled && FB.IsLoggedIn);
         Assert.Equal("1001", FB.UserId);
