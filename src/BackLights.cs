@@ -7,12 +7,11 @@ public class BackLights : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
+		StartCoroutine ("GlowDown");
 	}
 
 	// Update is called once per frame
 	void Update () {
-		
-		StartCoroutine ("GlowDown");
 		
 	}
 	

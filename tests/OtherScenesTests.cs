@@ -227,7 +227,7 @@ public class OtherScenesTests : GameTest
         Add<CameraTranslate>(camera.gameObject);
         GameObject Body(string name, Vector3 position) => Add<Rigidbody>(Obj(name, position: position)).gameObject;
         var ship = Add<Airship>(Obj("Airship", position: new Vector3(11.95f, 0, 0)));
-        var lights = Add<BackLights>(Obj("Back Lights"), b => { b.BacklightA = Obj("Light A"); b.BacklightB = Obj("Light B"); b.WaitTime = 0.3f; });
+        var lights = Add<BackLights>(Obj("Back Lights"), b => { b.BacklightA = Obj("Light A"); b.BacklightB = Obj("Light B"); b.WaitTime = 0.1f; });
         var glow = Add<GlowPulse>(Obj("Glow"), g => { g.GlowLight = Add<Light>(g.gameObject); g.GlowRangeA = 1; g.GlowRangeB = 2; });
         var halo = Add<BlockHalo>(Obj("Halo"), h => h.ScaleFactor = 0.1f);
         var shaken = Obj("Shaken", position: new Vector3(0, 5, 0));
@@ -245,11 +245,19 @@ public class OtherScenesTests : GameTest
         Host.Frame();
         shake.Shake(0.2f);
         var lightStates = new HashSet<bool>();
+        bool lit = lights.BacklightA.activeSelf;
+        int lastSwitch = -1, shortestPhase = 60;
         var ranges = new HashSet<float>();
         for (int i = 0; i < 60; i++)
         {
             Host.Frame();
             Assert.Equal(lights.BacklightA.activeSelf, lights.BacklightB.activeSelf);
+            if (lights.BacklightA.activeSelf != lit)
+            {
+                if (lastSwitch >= 0) shortestPhase = System.Math.Min(shortestPhase, i - lastSwitch);
+                lit = !lit;
+                lastSwitch = i;
+            }
             lightStates.Add(lights.BacklightA.activeSelf);
             ranges.Add(glow.GlowLight.range);
             Assert.InRange(roamer.transform.position.x, -15, 15);
@@ -257,6 +265,8 @@ public class OtherScenesTests : GameTest
             if (i == 20) Assert.True(halo == null && brief != null);
         }
         Assert.Equal(2, lightStates.Count);
+        // Every wait is 0.1 s here, so the lights stay on or off six frames at least.
+        Assert.InRange(shortestPhase, 6, 60);
         Assert.Subset(ranges, new HashSet<float> { 1, 2 });
         Assert.True(ship.Move && ship.transform.position.x < 12);
         Assert.Equal(5, shaken.transform.localPosition.y);
