@@ -65,7 +65,6 @@ public class ComboManager : MonoBehaviour
             bIsthereCombo = false;
             comboMultipler = 1;
         }
-        bIsMouseHeldDown = true;
         if (bIsMouseHeldDown)
         {
             bIsthereCombo = true;

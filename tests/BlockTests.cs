@@ -170,6 +170,7 @@ public class BlockTests : PlayTest
         Host.Mouse(Input.mousePosition);
         Frames(0.2f);
         Assert.Equal(1, Combo.comboMultipler);
+        Assert.False(Combo.bIsthereCombo);
         Assert.Equal(5, Combo.healFactor);
         Assert.Equal(10, Combo.HightestCombo);
     }
