@@ -34,7 +34,7 @@ public class Mini_Spinner : MonoBehaviour {
 		if (Input.GetMouseButton(0)) {
 			// The same value drives both the rotation amount and the turn per call, with no
 			// scaling by deltaTime.
-			float mouseX = Input.mousePosition.z - Camera.main.ScreenToWorldPoint(transform.position).z;
+			float mouseX = Input.mousePosition.x - Camera.main.WorldToScreenPoint(transform.position).x;
 			gameObject.transform.Rotate (new Vector3 (0f, 0f, mouseX));
 			// Only time spent holding the button counts; SpinTime is counted down in seconds.
 			SpinTime -= Time.deltaTime;

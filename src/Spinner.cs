@@ -46,7 +46,7 @@ public class Spinner : MonoBehaviour {
             // One shockwave is spawned on every call while the button is held, so the count grows
             // with the frame rate.
             Instantiate(Shockwave, gameObject.transform.position, gameObject.transform.rotation);
-            float mouseX = Input.mousePosition.z - Camera.main.ScreenToWorldPoint(transform.position).z;
+            float mouseX = Input.mousePosition.x - Camera.main.WorldToScreenPoint(transform.position).x;
             gameObject.transform.Rotate(new Vector3(0f, 0f, mouseX));
             SpinTime -= Time.deltaTime;
             SoundM.SpinnerXPlay(); //sound

@@ -28,13 +28,13 @@ public abstract class PlayTest : GameTest
 
     protected static T Field<T>(object script, string name) => (T)script.GetType().GetField(name).GetValue(script);
 
-    /// <summary>Holds the buttons over a target, following it, then lets go.</summary>
+    /// <summary>Holds the buttons over a target, ten pixels right of its centre, following it, then lets go.</summary>
     protected static void Hold(GameObject target, float seconds, params int[] buttons)
     {
         buttons = buttons.Length == 0 ? new[] { 0 } : buttons;
         for (float t = 0; t < seconds && target; t += Host.FrameTime)
         {
-            Host.Mouse(Pixel(target), buttons);
+            Host.Mouse(Pixel(target) + new Vector3(10, 0, 0), buttons);
             Host.Frame();
         }
         Host.Mouse(Input.mousePosition);

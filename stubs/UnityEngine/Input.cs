@@ -89,7 +89,7 @@ namespace UnityEngine
             return ray.origin + ray.direction * position.z;
         }
 
-        internal Vector3 WorldToScreenPoint(Vector3 world)
+        public Vector3 WorldToScreenPoint(Vector3 world)
         {
             var local = transform.rotation.Inverse() * (world - transform.position) * (Screen.height / (2 * HalfHeight));
             return new Vector3(local.x + Screen.width / 2f, local.y + Screen.height / 2f);
