@@ -65,6 +65,8 @@ namespace UnityEngine
 
         // The scene is emptied at the end of the frame, for the host to build the next one.
         public static void LoadLevel(int index) => Engine.levelToLoad = index;
+
+        public static bool isLoadingLevel => Engine.levelToLoad != null;
     }
 
     public class Camera : Behaviour
