@@ -12,6 +12,7 @@ public class ObjectFive : MonoBehaviour {
     /// </summary>
     void OnDestroy()
     {
+        if (Application.isLoadingLevel) return;
         GameObject.Find("Tutorial 3").GetComponent<TutorialThree>().ObjectsDestroyed++;
     }
 }

@@ -12,6 +12,7 @@ public class ObjectFour : MonoBehaviour {
 
     void OnDestroy()
     {
+        if (Application.isLoadingLevel) return;
         GameObject.Find("Tutorial 2").GetComponent<TutorialTwo>().ObjectsDestroyed++;
     }
 }

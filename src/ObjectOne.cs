@@ -13,6 +13,7 @@ public class ObjectOne : MonoBehaviour {
 	/// </summary>
 	void OnDestroy()
 	{
+		if (Application.isLoadingLevel) return;
 		GameObject.Find ("Tutorial 1").GetComponent<TutorialOne> ().ObjectsDestroyed += 1;
 	}
 }

@@ -16,6 +16,8 @@ public class ObjectThree : MonoBehaviour {
     /// </summary>
     void OnDestroy()
     {
+        // Leaving the scene destroys the tutorial as well, so nothing is counted or released then.
+        if (Application.isLoadingLevel) return;
         GameObject.Find("Tutorial 2").GetComponent<TutorialTwo>().ObjectsDestroyed++;
         Instantiate(slasher[0], new Vector3(-7, -2.4f, 0), Quaternion.identity);
         Instantiate(slasher[1], new Vector3(-7, 6, 0), Quaternion.identity);
