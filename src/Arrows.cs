@@ -28,38 +28,38 @@ public class Arrows : MonoBehaviour {
 	}
 	
 	public void FlashRotArrow() {
-		StartCoroutine(test (RotateArrow));
+		StartCoroutine(Blink (RotateArrow));
 	}
 	
 	public void FlashUpArrow() {
-		StartCoroutine(test (UpArrow));
+		StartCoroutine(Blink (UpArrow));
 	}
 	
 	public void FlashDownArrow() {
-		StartCoroutine(test (DownArrow));
+		StartCoroutine(Blink (DownArrow));
 	}
 	
 	public void FlashRightArrow() {
-		StartCoroutine(test (RightArrow));
+		StartCoroutine(Blink (RightArrow));
 	}
 	
 	public void FlashLeftArrow() {
-		StartCoroutine(test (LeftArrow));
+		StartCoroutine(Blink (LeftArrow));
 	}
 	
 	/// <summary>
 	/// Four coroutines run together, so the four arrows blink in step.
 	/// </summary>
 	public void FlashAll() {
-		StartCoroutine(test (UpArrow));
-		StartCoroutine(test (DownArrow));
-		StartCoroutine(test (RightArrow));
-		StartCoroutine(test (LeftArrow));
+		StartCoroutine(Blink (UpArrow));
+		StartCoroutine(Blink (DownArrow));
+		StartCoroutine(Blink (RightArrow));
+		StartCoroutine(Blink (LeftArrow));
 	}
 	/// <summary>
 	/// Blinks an arrow twice: on 0.5 s, off 0.5 s, on 0.5 s, then off, about 1.5 seconds in all.
 	/// </summary>
-	IEnumerator test(GameObject obj) {
+	IEnumerator Blink(GameObject obj) {
             obj.SetActive(true);
             yield return new WaitForSeconds(0.5f);
             obj.SetActive(false);
@@ -67,7 +67,7 @@ public class Arrows : MonoBehaviour {
             obj.SetActive(true);
             yield return new WaitForSeconds(0.5f);
             obj.SetActive(false);
-			StopCoroutine (test(obj));
+			StopCoroutine (Blink(obj));
         
     }
 }
