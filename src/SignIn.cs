@@ -65,7 +65,7 @@ public class SignIn : MonoBehaviour
 		var dict = Json.Deserialize(result.Text) as Dictionary<string, object>;
 
 		// Assumes the response contains "first_name"; a missing key or a failed parse throws.
-		string playerID = dict["first_name"].ToString();
+		string firstName = dict["first_name"].ToString();
 	}
 	
 	// get user's profile picture with fb login
