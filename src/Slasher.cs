@@ -74,7 +74,7 @@ public class Slasher : MonoBehaviour
 		}
 
 		// Both points must be hit, but not in the same frame, so a slow drag counts.
-		if (P1Hit == true && P2Hit == true && gameObject !=null && gameObject != null)
+		if (P1Hit == true && P2Hit == true && gameObject != null)
 		{
 			Instantiate(Halo,new Vector3( P1.transform.position.x , P1.transform.position.y + 0.4f, 0), Quaternion.identity);
 			Instantiate(Halo,new Vector3( P2.transform.position.x , P2.transform.position.y + 0.4f, 0), Quaternion.identity);

@@ -71,7 +71,7 @@ public class SlasherLv2 : MonoBehaviour
 			bSlash = false;
 		}
 		
-		if (P1Hit == true && P2Hit == true && P3Hit == true && gameObject !=null && gameObject != null)
+		if (P1Hit == true && P2Hit == true && P3Hit == true && gameObject != null)
 		{
 
 			Instantiate(Halo,new Vector3( P1.transform.position.x , P1.transform.position.y + 0.4f, 0), Quaternion.identity);
